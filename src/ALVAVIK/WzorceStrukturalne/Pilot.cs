@@ -1,0 +1,34 @@
+namespace ALVAVIK.WzorceStrukturalne {
+    class Pilot {
+        IUrządzenieRTV[] urządzenia;
+        int poprzedniKanał = 1;
+        int bieżącyKanał = 1;
+
+        public Pilot(params IUrządzenieRTV[] urządzenia) {
+            this.urządzenia = urządzenia;
+        }
+        public void WłączUrządzenie() {
+            foreach (var urządzenie in urządzenia)
+                urządzenie.Włącz();
+            // Re-sending the stored channel after power-on also shifts history: poprzedniKanał
+            // becomes equal to bieżącyKanał, so a later PrzywróćPoprzedniKanał stays on the same
+            // channel.
+            UstawKanałUrządzenia(bieżącyKanał);
+        }
+        public void WyłączUrządzenie() {
+            foreach (var urządzenie in urządzenia)
+                urządzenie.Wyłącz();
+        }
+        public void UstawKanałUrządzenia(int numerKanału) {
+            foreach (var urządzenie in urządzenia)
+                urządzenie.UstawKanał(numerKanału);
+            // Order matters: save the old current channel before overwriting it, so
+            // PrzywróćPoprzedniKanał toggles, e.g. 1→5 gives previous 5... current 5, previous 1.
+            poprzedniKanał = bieżącyKanał;
+            bieżącyKanał = numerKanału;
+        }
+        public void PrzywróćPoprzedniKanał() {
+            UstawKanałUrządzenia(poprzedniKanał);
+        }
+    }
+}
