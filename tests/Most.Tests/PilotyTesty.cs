@@ -129,8 +129,8 @@ namespace Most.Tests
                 "Radio zostalo wlaczone",
                 "Kanal w telewizorze zmieniony na: 4",
                 "Kanal w radiu zmieniony na: 4",
-                "Kanal w telewizorze zmieniony na: 4",
-                "Kanal w radiu zmieniony na: 4" }, linie);
+                "Kanal w telewizorze zmieniony na: 1",
+                "Kanal w radiu zmieniony na: 1" }, linie);
         }
     }
 }

@@ -10,10 +10,9 @@ namespace ALVAVIK.WzorceStrukturalne {
         public void WłączUrządzenie() {
             foreach (var urządzenie in urządzenia)
                 urządzenie.Włącz();
-            // Re-sending the stored channel after power-on also shifts history: poprzedniKanał
-            // becomes equal to bieżącyKanał, so a later PrzywróćPoprzedniKanał stays on the same
-            // channel.
-            UstawKanałUrządzenia(bieżącyKanał);
+            // Re-sends the stored channel after power-on and leaves the channel history as it is.
+            foreach (var urządzenie in urządzenia)
+                urządzenie.UstawKanał(bieżącyKanał);
         }
         public void WyłączUrządzenie() {
             foreach (var urządzenie in urządzenia)
