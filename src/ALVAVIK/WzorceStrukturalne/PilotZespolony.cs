@@ -16,7 +16,7 @@ namespace ALVAVIK.WzorceStrukturalne
         {
             // The constructor copies the array into a new list, so later add and remove calls
             // never change the caller's array.
-            this.urządzenia = urządzenia.ToList();;
+            this.urządzenia = urządzenia.ToList();
         }
 
         public void DodajUrządzenie(IUrządzenieRTV urządzenie)
