@@ -22,7 +22,7 @@ namespace ALVAVIK.WzorceStrukturalne {
             foreach (var urządzenie in urządzenia)
                 urządzenie.UstawKanał(numerKanału);
             // Order matters: save the old current channel before overwriting it, so
-            // PrzywróćPoprzedniKanał toggles, e.g. 1→5 gives previous 5... current 5, previous 1.
+            // PrzywróćPoprzedniKanał toggles, e.g. 1→5 leaves current 5, previous 1.
             poprzedniKanał = bieżącyKanał;
             bieżącyKanał = numerKanału;
         }
